@@ -1,0 +1,12 @@
+using System;
+using System.Data;
+
+namespace Ch7SimpleGrid_10_11_05
+{
+	/// <summary>
+	/// WebForm1's data set of the hunt dates. The adapter's table mapping makes its table "Hunts" when it fills.
+	/// </summary>
+	public class dsHuntdates : DataSet
+	{
+	}
+}
