@@ -48,6 +48,9 @@ check() {
     fi
 }
 
+curl -s $URL/HuntFinder.aspx > run/hunts.html
+check "HuntFinder.aspx lists every hunt" "$(rows)" "$(grid run/hunts.html)"
+
 stop 2>/dev/null
 trap - EXIT
 [ $failed -eq 0 ] || tail -n 20 run/test.log

@@ -30,7 +30,7 @@ namespace Ch7SimpleGrid_10_11_05
 
 		  }
 		
-		 ToHunts Hunts;
+		 Ch7_DataList_10_13_05.MyHunts Hunts;
 		 System.Data.DataView dvHuntInfo ;
 
 		private object designerPlaceholderDeclaration;
@@ -59,8 +59,8 @@ namespace Ch7SimpleGrid_10_11_05
 			// and Hunts and dvHuntInfo stay null.
 			if (!IsPostBack)
 				{			 
-				Hunts = new ToHunts();
-				dvHuntInfo = Hunts.GetHunts();
+				Hunts = new Ch7_DataList_10_13_05.MyHunts();
+				dvHuntInfo = Hunts.GetHunts().Tables["Hunts"].DefaultView;
 				dgHunts.DataSource = dvHuntInfo;
 				// Page-level DataBind binds every control on the page, dgHunts included.
 				DataBind();
