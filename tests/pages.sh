@@ -51,6 +51,23 @@ check() {
 curl -s $URL/HuntFinder.aspx > run/hunts.html
 check "HuntFinder.aspx lists every hunt" "$(rows)" "$(grid run/hunts.html)"
 
+curl -s $URL/WebForm1.aspx > run/dates.html
+check "WebForm1.aspx offers the date of every hunt" "$(sqlite3 $DB "SELECT $DATE FROM Hunts")" "$(options run/dates.html)"
+
+# Not the first date, which is selected already, and one with two hunts in TurkeyHunts.sql.
+picked='04/09/2005 00:00:00'
+curl -s $URL/WebForm1.aspx -d __EVENTTARGET=ddlHuntDates -d __EVENTARGUMENT= \
+    --data-urlencode "__VIEWSTATE=$(field run/dates.html __VIEWSTATE)" \
+    --data-urlencode "__EVENTVALIDATION=$(field run/dates.html __EVENTVALIDATION)" \
+    --data-urlencode "ddlHuntDates=$picked" > run/picked.html
+check "picking a date lists that date's hunts" "$(rows | grep -F "<td>$picked</td>")" "$(grid run/picked.html)"
+check "the label shows the state of the first of them" \
+    "$(rows | grep -F "<td>$picked</td>" | head -n 1 | sed 's|.*<td>\([^<]*\)</td><td>[^<]*</td>$|\1|')" \
+    "$(sed -n 's|.*<span id="lblStateCode">\(.*\)</span>.*|\1|p' run/picked.html)"
+check "the dropdown keeps every date, the picked one selected" "$(options run/dates.html)
+$picked" "$(options run/picked.html)
+$(sed -n 's/.*<option selected="selected" value="\([^"]*\)".*/\1/p' run/picked.html)"
+
 stop 2>/dev/null
 trap - EXIT
 [ $failed -eq 0 ] || tail -n 20 run/test.log
