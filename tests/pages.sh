@@ -60,9 +60,10 @@ curl -s $URL/WebForm1.aspx -d __EVENTTARGET=ddlHuntDates -d __EVENTARGUMENT= \
     --data-urlencode "__VIEWSTATE=$(field run/dates.html __VIEWSTATE)" \
     --data-urlencode "__EVENTVALIDATION=$(field run/dates.html __EVENTVALIDATION)" \
     --data-urlencode "ddlHuntDates=$picked" > run/picked.html
-check "picking a date lists that date's hunts" "$(rows | grep -F "<td>$picked</td>")" "$(grid run/picked.html)"
+hunts=$(rows | grep -F "<td>$picked</td>")
+check "picking a date lists that date's hunts" "$hunts" "$(grid run/picked.html)"
 check "the label shows the state of the first of them" \
-    "$(rows | grep -F "<td>$picked</td>" | head -n 1 | sed 's|.*<td>\([^<]*\)</td><td>[^<]*</td>$|\1|')" \
+    "$(echo "$hunts" | head -n 1 | sed 's|.*<td>\([^<]*\)</td><td>[^<]*</td>$|\1|')" \
     "$(sed -n 's|.*<span id="lblStateCode">\(.*\)</span>.*|\1|p' run/picked.html)"
 check "the dropdown keeps every date, the picked one selected" "$(options run/dates.html)
 $picked" "$(options run/picked.html)
