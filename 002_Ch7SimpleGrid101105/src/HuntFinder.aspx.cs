@@ -18,13 +18,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual System.Web.UI.WebControls.DataGrid dgHunts {
 		   get {return _dgHunts;}
 		   set { 
-		     if (_dgHunts != null)
-		        {
-		        }
 		     _dgHunts = value; 
-		     if (_dgHunts != null)
-		        {
-		        }
 
 		    }
 

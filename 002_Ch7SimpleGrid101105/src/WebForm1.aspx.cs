@@ -19,13 +19,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual System.Web.UI.WebControls.Label lblStateCode {
 		   get {return _lblStateCode;}
 		   set { 
-		     if (_lblStateCode != null)
-		        {
-		        }
 		     _lblStateCode = value; 
-		     if (_lblStateCode != null)
-		        {
-		        }
 
 		    }
 
@@ -34,13 +28,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual System.Data.OleDb.OleDbCommand OleDbSelectCommand2 {
 		   get {return _OleDbSelectCommand2;}
 		   set { 
-		     if (_OleDbSelectCommand2 != null)
-		        {
-		        }
 		     _OleDbSelectCommand2 = value; 
-		     if (_OleDbSelectCommand2 != null)
-		        {
-		        }
 
 		    }
 
@@ -66,13 +54,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual System.Data.OleDb.OleDbCommand OleDbUpdateCommand2 {
 		   get {return _OleDbUpdateCommand2;}
 		   set { 
-		     if (_OleDbUpdateCommand2 != null)
-		        {
-		        }
 		     _OleDbUpdateCommand2 = value; 
-		     if (_OleDbUpdateCommand2 != null)
-		        {
-		        }
 
 		    }
 
@@ -81,13 +63,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual dsHuntInfo DsHuntInfo1 {
 		   get {return _DsHuntInfo1;}
 		   set { 
-		     if (_DsHuntInfo1 != null)
-		        {
-		        }
 		     _DsHuntInfo1 = value; 
-		     if (_DsHuntInfo1 != null)
-		        {
-		        }
 
 		    }
 
@@ -109,13 +85,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual System.Data.OleDb.OleDbConnection conHunts {
 		   get {return _conHunts;}
 		   set { 
-		     if (_conHunts != null)
-		        {
-		        }
 		     _conHunts = value; 
-		     if (_conHunts != null)
-		        {
-		        }
 
 		    }
 
@@ -137,13 +107,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual System.Data.OleDb.OleDbCommand OleDbSelectCommand1 {
 		   get {return _OleDbSelectCommand1;}
 		   set { 
-		     if (_OleDbSelectCommand1 != null)
-		        {
-		        }
 		     _OleDbSelectCommand1 = value; 
-		     if (_OleDbSelectCommand1 != null)
-		        {
-		        }
 
 		    }
 
@@ -152,13 +116,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual System.Data.OleDb.OleDbCommand OleDbDeleteCommand2 {
 		   get {return _OleDbDeleteCommand2;}
 		   set { 
-		     if (_OleDbDeleteCommand2 != null)
-		        {
-		        }
 		     _OleDbDeleteCommand2 = value; 
-		     if (_OleDbDeleteCommand2 != null)
-		        {
-		        }
 
 		    }
 
@@ -167,13 +125,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual System.Data.OleDb.OleDbCommand OleDbInsertCommand1 {
 		   get {return _OleDbInsertCommand1;}
 		   set { 
-		     if (_OleDbInsertCommand1 != null)
-		        {
-		        }
 		     _OleDbInsertCommand1 = value; 
-		     if (_OleDbInsertCommand1 != null)
-		        {
-		        }
 
 		    }
 
@@ -182,13 +134,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual System.Data.OleDb.OleDbCommand OleDbUpdateCommand1 {
 		   get {return _OleDbUpdateCommand1;}
 		   set { 
-		     if (_OleDbUpdateCommand1 != null)
-		        {
-		        }
 		     _OleDbUpdateCommand1 = value; 
-		     if (_OleDbUpdateCommand1 != null)
-		        {
-		        }
 
 		    }
 
@@ -197,13 +143,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual System.Data.OleDb.OleDbCommand OleDbDeleteCommand1 {
 		   get {return _OleDbDeleteCommand1;}
 		   set { 
-		     if (_OleDbDeleteCommand1 != null)
-		        {
-		        }
 		     _OleDbDeleteCommand1 = value; 
-		     if (_OleDbDeleteCommand1 != null)
-		        {
-		        }
 
 		    }
 
@@ -212,13 +152,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual System.Data.OleDb.OleDbCommand OleDbInsertCommand2 {
 		   get {return _OleDbInsertCommand2;}
 		   set { 
-		     if (_OleDbInsertCommand2 != null)
-		        {
-		        }
 		     _OleDbInsertCommand2 = value; 
-		     if (_OleDbInsertCommand2 != null)
-		        {
-		        }
 
 		    }
 
@@ -227,13 +161,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual System.Data.OleDb.OleDbDataAdapter daHuntInfo {
 		   get {return _daHuntInfo;}
 		   set { 
-		     if (_daHuntInfo != null)
-		        {
-		        }
 		     _daHuntInfo = value; 
-		     if (_daHuntInfo != null)
-		        {
-		        }
 
 		    }
 
@@ -242,13 +170,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual System.Data.OleDb.OleDbCommand cmdHuntDates {
 		   get {return _cmdHuntDates;}
 		   set { 
-		     if (_cmdHuntDates != null)
-		        {
-		        }
 		     _cmdHuntDates = value; 
-		     if (_cmdHuntDates != null)
-		        {
-		        }
 
 		    }
 
@@ -257,13 +179,7 @@ namespace Ch7SimpleGrid_10_11_05
 		 protected virtual dsHuntdates DsHuntdates1 {
 		   get {return _DsHuntdates1;}
 		   set { 
-		     if (_DsHuntdates1 != null)
-		        {
-		        }
 		     _DsHuntdates1 = value; 
-		     if (_DsHuntdates1 != null)
-		        {
-		        }
 
 		    }
 
