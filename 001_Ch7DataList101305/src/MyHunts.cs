@@ -22,7 +22,7 @@ public class MyHunts : System.ComponentModel.Component {
     
     protected override void Dispose(bool disposing) {
         if (disposing)
-            if ((!(components == null)))
+            if (components != null)
                 components.Dispose();
         base.Dispose(disposing);
     }
