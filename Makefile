@@ -1,8 +1,8 @@
 # Builds the one program: every .cs file of both parts and of stubs/ into one library in the web
 # application's bin folder, and the hunts database beside it.
-APP = 002_Ch7SimpleGrid101105/src
+APP = Ch7SimpleGrid_10_11_05
 BIN = $(APP)/bin
-SOURCES = $(wildcard 001_Ch7DataList101305/src/*.cs 002_Ch7SimpleGrid101105/src/*.cs stubs/*.cs)
+SOURCES = $(wildcard Ch7_DataList_10_13_05/*.cs Ch7SimpleGrid_10_11_05/*.cs stubs/*.cs)
 PORT = 8080
 FCGI_PORT = 9000
 
@@ -13,7 +13,7 @@ $(BIN)/Ch7SimpleGrid.dll: $(SOURCES)
 	mcs -target:library -out:$@ -r:System.Web -r:System.Data -r:Mono.Data.Sqlite $(SOURCES)
 
 # Made once: hunts added to it stay until TurkeyHunts.sql changes.
-$(BIN)/TurkeyHunts.mdb: 002_Ch7SimpleGrid101105/TurkeyHunts.sql
+$(BIN)/TurkeyHunts.mdb: TurkeyHunts.sql
 	mkdir -p $(BIN)
 	rm -f $@
 	sqlite3 $@ < $<

@@ -2,7 +2,7 @@
 # Page tests: starts the program on ports of its own, uses both pages as a browser would, and
 # stops what it started. The last line counts the tests passed and failed.
 cd "$(dirname "$0")/.." || exit 1
-DB=002_Ch7SimpleGrid101105/src/bin/TurkeyHunts.mdb
+DB=Ch7SimpleGrid_10_11_05/bin/TurkeyHunts.mdb
 URL=http://127.0.0.1:8181
 # The C locale gives the invariant culture, in which the pages write a date as below.
 DATE="strftime('%m/%d/%Y %H:%M:%S', HuntDate)"

@@ -1,4 +1,4 @@
--- The hunts database. The build makes src/bin/TurkeyHunts.mdb from it with sqlite3.
+-- The hunts database. The build makes Ch7SimpleGrid_10_11_05/bin/TurkeyHunts.mdb from it with sqlite3.
 CREATE TABLE Hunts (
     Host VARCHAR(50),
     HuntDate DATETIME NOT NULL,
